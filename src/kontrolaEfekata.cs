@@ -55,9 +55,9 @@ public class kontrolaEfekata : MonoBehaviour {
 
     // Update is called once per frame
     void Update() {
-        // GetKey is true on every frame the key is held. Holding Space steps forward once per
-        // frame, not once per press.
-        if (Input.GetKey(KeyCode.Space))
+        // GetKeyDown is true only in the frame the key goes down, so one press of Space steps
+        // forward once, however long it is held.
+        if (Input.GetKeyDown(KeyCode.Space))
         {
             OdaberiEfekat(1);
         }
