@@ -114,8 +114,8 @@ public class kontrolaEfekata : MonoBehaviour {
 
     /// <summary>
     /// Wraps brojac into 0..ukupan_broj_efekata-1 in both directions. With 35 effects, 35 becomes 0
-    /// and -1 becomes 34. Only a single step past either end is folded back; a value like 70 or -2
-    /// would not land in range. The saved preference is 1-based (brojac + 1), while
+    /// and -1 becomes 34. Any value past the end goes to the first effect and any value below 0 to
+    /// the last: 70 becomes 0, -2 becomes 34. The saved preference is 1-based (brojac + 1), while
     /// Podesavanja.indeks_efekta keeps the 0-based value.
     /// </summary>
     private void ProveriBrojac() {
